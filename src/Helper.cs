@@ -34,6 +34,7 @@ namespace ListViewBackground
 			Marshal.FreeCoTaskMem(msg.LParam);
 		}
 
+		[StructLayout(LayoutKind.Sequential)]
 		private class LVBKIMAGE
 		{
 			public LVBKIF ulFlags;
